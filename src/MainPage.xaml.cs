@@ -29,8 +29,8 @@ namespace Quavetia
             var tapGestureRecognizerTrainingMode = new TapGestureRecognizer();
             tapGestureRecognizerTrainingMode.Tapped +=  (s,e) => {
                 // Shuffles by sorting on a fresh random key per element; FirstOrDefault yields
-                // null when Topics is empty, and the next line then dereferences it.
-                var randomtopic = StaticContainer.Topics.OrderBy(o=>rand.Next(0,100)).FirstOrDefault();
+                // null when no topic holds a question, and the next line then dereferences it.
+                var randomtopic = StaticContainer.Topics.Where(t=>t.Questions.Any()).OrderBy(o=>rand.Next(0,100)).FirstOrDefault();
                 var question = randomtopic.Questions.OrderBy(o=>rand.Next(0,100)).FirstOrDefault();
                 Navigation.PushAsync(new QuestionPage(question,randomtopic,Quavetia.Models.TypeOfGameEnum.Training));
             };           
@@ -41,7 +41,7 @@ namespace Quavetia
 
             var tapGestureRecognizerMakeNoMistakeMode = new TapGestureRecognizer();
             tapGestureRecognizerMakeNoMistakeMode.Tapped +=  (s,e) => {
-                var randomtopic = StaticContainer.Topics.OrderBy(o=>rand.Next(0,100)).FirstOrDefault();
+                var randomtopic = StaticContainer.Topics.Where(t=>t.Questions.Any()).OrderBy(o=>rand.Next(0,100)).FirstOrDefault();
                 var question = randomtopic.Questions.OrderBy(o=>rand.Next(0,100)).FirstOrDefault();
                 Navigation.PushAsync(new QuestionPage(question,randomtopic,Quavetia.Models.TypeOfGameEnum.MakeNoMistake));
             };           

@@ -107,10 +107,9 @@ namespace Quavetia {
 			// answered correctly.
 			if (CheckButton.Text == "Next") {
 				var rand = new Random ();
-				var topic = StaticContainer.Topics.OrderBy (o => rand.Next (0, 100)).FirstOrDefault ();
+				var topic = StaticContainer.Topics.Where (t => t.Questions.Any (f => f.Id != Question.Id)).OrderBy (o => rand.Next (0, 100)).FirstOrDefault ();
 				// Incomplete questions sort first (false before true), shuffled within each group;
-				// the current question is excluded by Id. If the random topic holds only the
-				// current question, this is null and Generate fails.
+				// the current question is excluded by Id, so only topics holding another are drawn.
 				var question = topic.Questions.OrderBy (o => o.IsComplete).ThenBy (o => rand.Next (0, 100)).Where(f=>f.Id!=Question.Id).FirstOrDefault ();
 				Generate (question, topic);
 			}

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Quavetia.Models;
 using Xamarin.Forms;
@@ -18,6 +19,35 @@ namespace Quavetia.Tests
 
             Assert.DoesNotContain(StaticContainer.Topics[0].Questions, q => q.IsComplete);
             Assert.True(StaticContainer.Topics[1].Questions.Single(q => q.Id == 2).IsComplete);
+        }
+
+        [Fact]
+        public void QuestionsAreDrawnOnlyFromTopicsThatHoldAnother()
+        {
+            var topics = StaticContainer.Topics;
+            StaticContainer.Topics = new List<TopicModel>
+            {
+                new TopicModel { ID = 0, TopicName = "Empty", Questions = new List<QuestionModel>() },
+                new TopicModel { ID = 1, TopicName = "One", Questions = new List<QuestionModel> { new QuestionModel { Id = 1, Question = "A?", Context = "<e>RADIO:a|b</e>" } } },
+                new TopicModel { ID = 2, TopicName = "Two", Questions = new List<QuestionModel> { new QuestionModel { Id = 2, Question = "B?", Context = "<e>RADIO:c|d</e>" } } },
+            };
+            try
+            {
+                Start();
+                for (var i = 0; i < 20; i++)
+                {
+                    Tap(LabelWithText(Current, "Training Quiz Mode"));
+                    var first = Shown(out _);
+                    Answer(right: true);
+                    Click(Current, "CheckButton");
+                    Assert.NotSame(first, Shown(out _));
+                    Tap(Current.FindByName<Image>("backImage"));
+                }
+            }
+            finally
+            {
+                StaticContainer.Topics = topics;
+            }
         }
 
         [Fact]
