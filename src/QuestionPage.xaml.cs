@@ -25,9 +25,9 @@ namespace Quavetia {
             Settings.eventTracker.SendEvent(Mode.ToString());
 		}
 
-		public void Generate (QuestionModel str, TopicModel topic) {
+		public void Generate (QuestionModel question, TopicModel topic) {
 			HideHelp ();
-			Question = str;
+			Question = question;
 			Topic = topic;
 			CheckButton.Text = "Check";
 			CheckButton.BackgroundColor = Settings.ButtonsColor;
@@ -47,8 +47,8 @@ namespace Quavetia {
 
 			// Context is one visual row per newline; empty lines are dropped, so blank lines in
 			// the data never add an empty row.
-			string[] Nextlines = str.Context.Split (new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
-			foreach (string line in Nextlines) {
+			string[] lines = question.Context.Split (new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
+			foreach (string line in lines) {
 				StackLayout lineStack = new StackLayout () { Orientation = StackOrientation.Horizontal };
 				stack.Children.Add (lineStack);
 				// Splitting on both "<e>" and "</e>" turns each line into alternating plain text
