@@ -55,7 +55,7 @@ namespace Quavetia.Models
                     new RowDefinition() { Height = new GridLength(3, GridUnitType.Star) },
                     new RowDefinition() { Height = new GridLength(1, GridUnitType.Star) }
                 }
-            } as Grid;
+            };
 
             // The underline starts in the neutral colour and switches to the good or bad colour
             // after Check.

@@ -20,7 +20,7 @@ namespace Quavetia.Models
                     new RowDefinition(),
                     new RowDefinition()
                 }
-            } as Grid;
+            };
 
             this.Editor = new Editor();
             (Control as Grid).Children.Add(Editor, 0, 0);
