@@ -32,7 +32,7 @@ namespace Quavetia
                 // null when no topic holds a question, and the next line then dereferences it.
                 var randomtopic = StaticContainer.Topics.Where(t=>t.Questions.Any()).OrderBy(o=>rand.Next(0,100)).FirstOrDefault();
                 var question = randomtopic.Questions.OrderBy(o=>rand.Next(0,100)).FirstOrDefault();
-                Navigation.PushAsync(new QuestionPage(question,randomtopic,Quavetia.Models.TypeOfGameEnum.Training));
+                Navigation.PushAsync(new QuestionPage(question,randomtopic,TypeOfGameEnum.Training));
             };           
             // One recognizer on both box and label, since the label covers the box and would
             // otherwise swallow taps.
@@ -43,7 +43,7 @@ namespace Quavetia
             tapGestureRecognizerMakeNoMistakeMode.Tapped +=  (s,e) => {
                 var randomtopic = StaticContainer.Topics.Where(t=>t.Questions.Any()).OrderBy(o=>rand.Next(0,100)).FirstOrDefault();
                 var question = randomtopic.Questions.OrderBy(o=>rand.Next(0,100)).FirstOrDefault();
-                Navigation.PushAsync(new QuestionPage(question,randomtopic,Quavetia.Models.TypeOfGameEnum.MakeNoMistake));
+                Navigation.PushAsync(new QuestionPage(question,randomtopic,TypeOfGameEnum.MakeNoMistake));
             };           
             noMistakeBox.GestureRecognizers.Add(tapGestureRecognizerMakeNoMistakeMode);
             noMistakeLabel.GestureRecognizers.Add(tapGestureRecognizerMakeNoMistakeMode);        
