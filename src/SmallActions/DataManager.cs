@@ -31,19 +31,19 @@ namespace Quavetia.SmallActions
             var text = properties["savedData"].ToString();
             foreach (var item in text.Split('|'))
             {
-                var splitedItem = item.Split('-');
-                var topicId = Convert.ToInt32(splitedItem[0]);
+                var splitItem = item.Split('-');
+                var topicId = Convert.ToInt32(splitItem[0]);
                 // Topics saved with an empty list (such as "1-") are skipped here, before they
                 // would reach int parsing.
-                if(string.IsNullOrEmpty(splitedItem[1]))
+                if(string.IsNullOrEmpty(splitItem[1]))
                     continue;
 
-                IEnumerable<int> questionsId = splitedItem[1].Split(',').Select(s => Convert.ToInt32(s));
+                IEnumerable<int> questionsId = splitItem[1].Split(',').Select(s => Convert.ToInt32(s));
                 // If the saved topic ID matches no topic, FirstOrDefault returns null and reading
                 // its Questions throws.
-                var quesionsToUpdate = StaticContainer.Topics.FirstOrDefault(f => f.ID == topicId).Questions.Where(w => questionsId.Contains(w.Id));
+                var questionsToUpdate = StaticContainer.Topics.FirstOrDefault(f => f.ID == topicId).Questions.Where(w => questionsId.Contains(w.Id));
 
-                foreach(var itemToUpdate in quesionsToUpdate)
+                foreach(var itemToUpdate in questionsToUpdate)
                     itemToUpdate.IsComplete = true;
             }
         }
