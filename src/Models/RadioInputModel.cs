@@ -122,7 +122,7 @@ namespace Quavetia.Models
             // ranges are 0..3, 0..2, 0..1, then 0.
             for (var i = 0; i < Answers.Count; i++)
             {
-                int ran = rndResult.Next(0, (Answers.Count) - (i));
+                int ran = rndResult.Next(0, Answers.Count - i);
                 var obj = ListOfRandomAnswers[ran];
 
                 // Box and label share a cell, with the label added second so it draws on top.
