@@ -17,7 +17,7 @@ namespace Quavetia
         public static Color TextColor = Color.White;
         public static Color CheckedAnswer = Color.FromHex("#FFE319");
         /// <summary>
-        /// This is null until assigned; no code here sets it.
+        /// MainPage sets this from the DependencyService; it is null until then.
         /// </summary>
         public static IEventTracker eventTracker;
         public static string UrlToGooglePlay = "https://play.google.com/store/apps/details?id=com.example.quizapp";
